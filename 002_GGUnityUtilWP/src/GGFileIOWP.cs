@@ -43,7 +43,7 @@ namespace GGUnityUtilWP
 
         public static DateTime LastWriteTimeUTC(string path) {
             FileInfo file = new FileInfo(FullPath(path));
-            if(file != null) {
+            if(file != null && file.Exists) {
                 return file.LastWriteTimeUtc;
             }
             return DateTime.UtcNow;
