@@ -6,15 +6,15 @@ public class TalkingDataScript : MonoBehaviour {
 
 	static TalkingDataScript Instance;
 
-	bool canDestory = false;
+	bool canDestroy = false;
 
 	void Awake()
 	{
-		// Later copies, for example from a reloaded scene, destroy themselves and keep canDestory
+		// Later copies, for example from a reloaded scene, destroy themselves and keep canDestroy
 		// false, so only the first instance starts or ends the session.
 		if (Instance != null) 
 		{
-			canDestory = false;
+			canDestroy = false;
 			Destroy (gameObject);
 			return;
 		}
@@ -22,13 +22,13 @@ public class TalkingDataScript : MonoBehaviour {
 		Instance = this;
 		DontDestroyOnLoad(gameObject);
 
-		canDestory = true;
+		canDestroy = true;
 	}
 
 	//启动接口，启动游戏时调用
 	void Start(){
 
-		if (canDestory)
+		if (canDestroy)
 		{
 			Debug.Log ("start...!!!!!!!!!!");
 			TalkingDataGA.OnStart(productId,"Google");
@@ -44,7 +44,7 @@ public class TalkingDataScript : MonoBehaviour {
 	/// </summary>
 	void OnDestroy()
 	{
-		if (canDestory)
+		if (canDestroy)
 		{
 			TalkingDataGA.OnEnd ();
 			Debug.Log ("onDestroy");
